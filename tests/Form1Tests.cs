@@ -24,6 +24,7 @@ namespace Protect_my_Folder.Tests
         }
 
         // Clicks the button and closes each modal window that it opens, after answer has had it; returns the messages shown.
+        // Mono keeps a message box's text in its private field msgbox_text.
         static List<string> Click(Button button, Action<Form> answer = null)
         {
             var shown = new List<string>();
