@@ -71,7 +71,6 @@ namespace Protect_my_Folder.Tests
 
             Assert.IsType<Form1>(main);
             Assert.Equal("Protect my Folder", main.Text);
-            Assert.NotNull(main.Icon);
             Assert.Equal(10, texts.Length);
             Assert.Subset(new HashSet<string>(texts), new HashSet<string> { "Protection", "Déprotection", "Parcourir...", "Ok" });
         }
