@@ -70,7 +70,7 @@ namespace Protect_my_Folder
             // Label1
             // 
             Label1.AutoSize = true;
-            Label1.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label1.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label1.Location = new Point(27, 9);
             Label1.Name = "Label1";
             Label1.Size = new Size(441, 16);

@@ -7,7 +7,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Protect_my_Folder.My
@@ -124,7 +123,7 @@ namespace Protect_my_Folder.My
             [EditorBrowsable(EditorBrowsableState.Never)]
             public override bool Equals(object o)
             {
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -206,7 +205,7 @@ namespace Protect_my_Folder.My
             [DebuggerHidden()]
             public override bool Equals(object o)
             {
-                return base.Equals(RuntimeHelpers.GetObjectValue(o));
+                return base.Equals(o);
             }
 
             [DebuggerHidden()]

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Protect_my_Folder.My
 {
@@ -11,7 +10,7 @@ namespace Protect_my_Folder.My
     internal sealed class MySettings : ApplicationSettingsBase
     {
         private static bool addedHandler;
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         private static MySettings defaultInstance = ((MySettings)(System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings())));
 
