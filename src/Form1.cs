@@ -391,13 +391,13 @@ namespace Protect_my_Folder
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(TextBox1.Text, "", false) == 0)
+            if (TextBox1.Text == "")
                 Interaction.MsgBox("Vous avez oublié de renseigner l'adresse du dossier", MsgBoxStyle.OkOnly, null);
 
-            if (Operators.CompareString(TextBox2.Text, "", false) == 0)
+            if (TextBox2.Text == "")
                 Interaction.MsgBox("Vous avez oublié de renseigner le nom du dossier", MsgBoxStyle.OkOnly, null);
 
-            if (!(Operators.CompareString(TextBox1.Text, "", false) == 0 || Operators.CompareString(TextBox2.Text, "", false) == 0))
+            if (!(TextBox1.Text == "" || TextBox2.Text == ""))
             {
                 if (RadioButton1.Checked)
                     MyProject.Computer.FileSystem.RenameDirectory(TextBox1.Text, TextBox2.Text + ".{21EC2020-3AEA-1069-A2DD-08002B30309D}");
