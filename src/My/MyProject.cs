@@ -171,8 +171,7 @@ namespace Protect_my_Folder.My
                     }
                     catch (System.Reflection.TargetInvocationException ex) when (SetProjectError(ex) && ex.InnerException != null)
                     {
-                        string innerMessage = Utils.GetResourceString("WinForms_SeeInnerException", ex.InnerException.Message);
-                        throw new InvalidOperationException(innerMessage, ex.InnerException);
+                        throw new InvalidOperationException(Utils.GetResourceString("WinForms_SeeInnerException", ex.InnerException.Message), ex.InnerException);
                     }
                     finally
                     {

@@ -23,8 +23,7 @@ namespace Protect_my_Folder.My.Resources
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    var temp = new global::System.Resources.ResourceManager("Protect_my_Folder.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new global::System.Resources.ResourceManager("Protect_my_Folder.Resources", typeof(Resources).Assembly);
                 }
 
                 return resourceMan;
